@@ -1,0 +1,5 @@
+public class Level
+{
+    // The player's level, set by the game.
+    public static int totalLevel;
+}
